@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 public static class Program {
 	const float frame = 0.25f;
-	const string commands = "click NAME [text] | key Escape | hit TAG | slide N | wait S | show";
+	const string commands = "click NAME [text] | key Escape [S] | hit TAG | slide N | wait S | show";
 
 	static Program () {
 		Engine.AddScene("LoadScr", () => new GameObject("LoadScr").AddComponent<LoadScr>());
@@ -37,6 +37,7 @@ public static class Program {
 			OnScreen(o => o.name == name, name)?.SendMessageUpwards(name, word.Length > 2 ? word[2] : null);
 		} else if (word[0] == "key" && Enum.IsDefined(typeof(KeyCode), name)) {
 			Engine.keys.Add(Enum.Parse<KeyCode>(name));
+			if (word.Length > 2 && float.TryParse(word[2], out number)) seconds = number;
 		} else if (word[0] == "hit") {
 			var car = OnScreen(o => o.GetComponent<CarCollision>() != null, "car");
 			var other = OnScreen(o => o.tag == name, name);

@@ -87,7 +87,8 @@ public class JobTests {
 
 	[Fact]
 	public void EscapeOpensExitDialog () {
-		Assert.Contains("AdsManager: ShowApLovinRewardedVideo", Play("wait 16", "key Escape"));
+		var said = Play("wait 16", "key Escape 1");
+		Assert.Single(said.Split('\n'), line => line.Contains("AdsManager: ShowApLovinRewardedVideo"));
 		Assert.True(Shown("exit panel"));
 		Play("click exitNo");
 		Assert.Equal("LoadScr", Engine.objects[0].name);

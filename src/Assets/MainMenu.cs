@@ -41,7 +41,7 @@ public class MainMenu : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             this.transform.GetChild(4).gameObject.SetActive(true);
             Debug.Log("startApp ads testing");

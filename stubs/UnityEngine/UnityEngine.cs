@@ -77,7 +77,7 @@ namespace UnityEngine {
 		}
 	}
 
-	// The player loop that the host drives: scenes by build index and name, frames, held keys.
+	// The player loop that the host drives: scenes by build index and name, frames, the keys pressed this frame.
 	public static class Engine {
 		public static List<GameObject> objects = new List<GameObject>();
 		public static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
@@ -156,7 +156,7 @@ namespace UnityEngine {
 	}
 
 	public static class Input {
-		public static bool GetKey (KeyCode key) { return Engine.keys.Contains(key); }
+		public static bool GetKeyDown (KeyCode key) { return Engine.keys.Contains(key); }
 	}
 
 	public static class PlayerPrefs {
