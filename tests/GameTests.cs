@@ -1,4 +1,4 @@
-// One test a job of ../shared/JOBS.md, driven through the example's scenes with its typed lines.
+// The game's tests, driven through the example's scenes with its typed lines.
 using System;
 using System.IO;
 using System.Linq;
@@ -7,10 +7,10 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests {
+public class GameTests {
 	readonly StringWriter output = new StringWriter();
 
-	public JobTests () {
+	public GameTests () {
 		Console.SetOut(output);
 		Time.timeScale = 1;
 		AudioListener.volume = 1;
