@@ -1,4 +1,4 @@
-// The start: plays the engine's part. It builds the game's three scenes in code as the editor lays them out,
+// Starts the game, playing the engine's part. It builds the game's three scenes in code as the editor lays them out,
 // loads scene 0 and turns typed lines into taps, keys, collisions and frames.
 using System;
 using System.Linq;

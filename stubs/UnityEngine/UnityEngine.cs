@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only what the game's scripts and the start (example/) call, with a plain player loop.
+// Stand-in for the Unity engine: only what the game's scripts and example/ call, with a plain player loop.
 using System;
 using System.Collections;
 using System.Collections.Generic;
